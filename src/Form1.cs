@@ -26,9 +26,11 @@ namespace SmartShot
 
 		public Form1()
 		{
+			// Created first: when the form is scaled to the system font, InitializeComponent
+			// resizes panelImage, whose Resize handler centres this box.
+			pictureBoxMain = new EditablePictureBox();
 			InitializeComponent();
 
-			pictureBoxMain = new EditablePictureBox();
 			// AutoSize lets the box grow to the image size, up to 10000 x 10000.
 			pictureBoxMain.MaximumSize = new Size(10000, 10000);
 			pictureBoxMain.SizeMode = PictureBoxSizeMode.AutoSize;
