@@ -43,13 +43,16 @@ namespace SmartShot.Undo
             }
             else
             {
-                // SourceCopy puts the kept pixels back as they were, alpha included, instead of
-                // blending them over the change; the clip keeps it from clearing the rest.
+                // The area is cleared first, so that the kept pixels come back as they were, alpha
+                // included, instead of being blended over the change.
                 var area = new Rectangle(item.X, item.Y, item.ImageData.Width, item.ImageData.Height);
-                var g = Graphics.FromImage(box.Image);
-                g.SetClip(area);
-                g.CompositingMode = CompositingMode.SourceCopy;
-                g.DrawImage(item.ImageData, area);
+                using (var g = Graphics.FromImage(box.Image))
+                {
+                    g.CompositingMode = CompositingMode.SourceCopy;
+                    g.FillRectangle(Brushes.Transparent, area);
+                    g.CompositingMode = CompositingMode.SourceOver;
+                    g.DrawImage(item.ImageData, area);
+                }
             }
 
             box.Refresh();

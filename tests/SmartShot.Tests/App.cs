@@ -153,7 +153,9 @@ namespace SmartShot.Tests
                     Messages.Add((string)text.GetValue(dialog));
                     dialog.Close();
                 }
-                else if (OnDialog != null && ++dialogTicks > 10)
+                // Mono's dialogs fill their lists after they show; a click before that hangs, so
+                // a dialog is answered after a second.
+                else if (OnDialog != null && ++dialogTicks > 20)
                 {
                     dialogTicks = 0;
                     var answer = OnDialog;

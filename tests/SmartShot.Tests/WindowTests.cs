@@ -23,16 +23,18 @@ namespace SmartShot.Tests
             {
                 app.CaptureBlank(30, 20);
                 var dialog = app.Get<SaveFileDialog>("saveFileDialog");
-                var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+                // A folder of its own keeps the dialog's listing short.
+                var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+                var file = Path.Combine(folder, "shot.png");
                 dialog.FileName = file;
                 app.OnDialog = Accept;
                 app.Click("buttonSave");
                 Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, File.ReadAllBytes(file).Take(4));
                 using (var saved = new Bitmap(file))
                     Assert.Equal(new Size(30, 20), saved.Size);
-                File.Delete(file);
+                Directory.Delete(folder, true);
 
-                dialog.FileName = "/proc/shot.png";
+                dialog.FileName = "/proc/self/shot.png";
                 app.OnDialog = Accept;
                 app.Click("buttonSave");
                 Assert.Contains(app.Messages, m => m.Contains("Exception"));
