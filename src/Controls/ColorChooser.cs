@@ -32,12 +32,9 @@ namespace SmartShot.Controls
                         args.SelectedColor = CurrentColor;
                         ColorChosen(this, args);
                     }
-                    Invalidate();
                     Refresh();
                 }
             };
-
-            combo.MinimumSize = new Size(1, 1);
         }
 
         public event EventHandler<ColorEventArgs> ColorChosen;
