@@ -259,6 +259,7 @@ namespace SmartShot
 		/// <param name="param">Should get either 2 (Ctrl, active window) or 4 (Shift, whole screen)</param>
 		private void HandleHotkey(int param)
 		{
+			var previousImage = pictureBoxMain.Image;
 			switch (param)
 			{
 				case 2:
@@ -273,6 +274,10 @@ namespace SmartShot
 					return;
 			}
 
+			// The picture that the capture replaced is no longer shown, so its memory is freed.
+			if (previousImage != null)
+				previousImage.Dispose();
+
 			// The new image changes the AutoSize box, so it has to be re-centred before the form
 			// appears.
 			CenterPictureBox();
@@ -285,8 +290,8 @@ namespace SmartShot
 
 		private void LinkLabelAbout_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			AboutBox aBox = new AboutBox();
-			aBox.ShowDialog();
+			using (AboutBox aBox = new AboutBox())
+				aBox.ShowDialog();
 		}
 
 		#endregion

@@ -36,8 +36,8 @@ namespace SmartShot
             }
 
             // A maximized window's rectangle can reach past the monitor edges, so the monitor's
-            // work area is captured instead.
-            var isMaximized = (placement.Flags & 3) != 0;
+            // work area is captured instead. ShowCmd 3 is SW_SHOWMAXIMIZED.
+            var isMaximized = placement.ShowCmd == 3;
             if (isMaximized)
             {
                 windowRect.Left = info.WorkArea.Left;
@@ -48,9 +48,8 @@ namespace SmartShot
 
             // Math.Abs keeps the size positive even if the rectangle's edges come back swapped.
             var screenshot = new Bitmap(Math.Abs(windowRect.Right - windowRect.Left), Math.Abs(windowRect.Bottom - windowRect.Top));
-            var graphics = Graphics.FromImage(screenshot);
-            
-            graphics.CopyFromScreen(windowRect.Left, windowRect.Top, 0, 0, new Size(screenshot.Width, screenshot.Height));
+            using (var graphics = Graphics.FromImage(screenshot))
+                graphics.CopyFromScreen(windowRect.Left, windowRect.Top, 0, 0, new Size(screenshot.Width, screenshot.Height));
 
             return screenshot;
         }
@@ -63,9 +62,8 @@ namespace SmartShot
             var screenHeight = Screen.GetBounds(new Point(0, 0)).Height;
 
             var screenshot = new Bitmap(screenWidth, screenHeight);
-            var graphics = Graphics.FromImage(screenshot);
-            
-            graphics.CopyFromScreen(0, 0, 0, 0, new Size(screenWidth, screenHeight));
+            using (var graphics = Graphics.FromImage(screenshot))
+                graphics.CopyFromScreen(0, 0, 0, 0, new Size(screenWidth, screenHeight));
 
             return screenshot;
         }

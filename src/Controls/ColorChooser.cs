@@ -81,11 +81,13 @@ namespace SmartShot.Controls
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(this.BackColor), 0, 0, this.Width, this.Height);
+            using (var brush = new SolidBrush(this.BackColor))
+                e.Graphics.FillRectangle(brush, 0, 0, this.Width, this.Height);
             base.OnPaint(e);
             // The swatch fills the space left of the button.
             var swatch = new Rectangle(1, 1, buttonExpand.Left - 3, this.Height - 3);
-            e.Graphics.FillRectangle(new SolidBrush(CurrentColor), swatch);
+            using (var brush = new SolidBrush(CurrentColor))
+                e.Graphics.FillRectangle(brush, swatch);
             e.Graphics.DrawRectangle(Pens.Black, swatch);
         }
 

@@ -10,6 +10,11 @@ namespace SmartShot.Controls
     {
         internal ImageTool CurrentTool { get; set; }
 
+        /// <summary>
+        /// The parent whose KeyPress and KeyDown this box is subscribed to.
+        /// </summary>
+        private Control keyParent;
+
         public EditablePictureBox()
             :base ()
         {
@@ -128,12 +133,19 @@ namespace SmartShot.Controls
 
             base.OnParentChanged(e);
 
+            // The old parent's handlers are removed, so only the current parent's keys reach this
+            // box.
+            if (keyParent != null)
+            {
+                keyParent.KeyPress -= new KeyPressEventHandler(OnKeyPress);
+                keyParent.KeyDown -= new KeyEventHandler(OnKeyDown);
+            }
+            keyParent = Parent;
+
             // Parent becomes null when the box is removed; there is nothing to subscribe to then.
             if (Parent == null)
                 return;
 
-            // A handler is added on every parent change and never removed, so each new parent adds
-            // another subscription.
             Parent.KeyPress += new KeyPressEventHandler(OnKeyPress);
             Parent.KeyDown += new KeyEventHandler(OnKeyDown);
         }

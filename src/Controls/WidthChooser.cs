@@ -102,9 +102,11 @@ namespace SmartShot.Controls
         }
         protected override void OnPaint(PaintEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(this.BackColor), 0, 0, this.Width, this.Height);
+            using (var brush = new SolidBrush(this.BackColor))
+                e.Graphics.FillRectangle(brush, 0, 0, this.Width, this.Height);
             base.OnPaint(e);
-            e.Graphics.DrawLine(new Pen(Color.Black, PreferencesSet.Instance.LineWidth), 1, this.Height / 2, buttonExpand.Left - 1, this.Height / 2);
+            using (var pen = new Pen(Color.Black, PreferencesSet.Instance.LineWidth))
+                e.Graphics.DrawLine(pen, 1, this.Height / 2, buttonExpand.Left - 1, this.Height / 2);
         }
 
         private void ButtonExpand_Click(object sender, EventArgs e)

@@ -73,10 +73,10 @@ namespace SmartShot.Controls
         {
             var width = (int)e.Item.Tag;
 
-            var p = new System.Drawing.Pen(System.Drawing.Color.Black, width);
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
-            e.Graphics.DrawLine(p, new System.Drawing.Point(e.Bounds.Left + 3, e.Bounds.Top + e.Bounds.Height / 2), new System.Drawing.Point(e.Bounds.Right - 3, e.Bounds.Top + e.Bounds.Height / 2));
+            using (var p = new System.Drawing.Pen(System.Drawing.Color.Black, width))
+                e.Graphics.DrawLine(p, new System.Drawing.Point(e.Bounds.Left + 3, e.Bounds.Top + e.Bounds.Height / 2), new System.Drawing.Point(e.Bounds.Right - 3, e.Bounds.Top + e.Bounds.Height / 2));
 
             if (e.Item.Selected)
                 e.Graphics.DrawRectangle(System.Drawing.Pens.Gray, new System.Drawing.Rectangle(e.Bounds.X + 1, e.Bounds.Y + 1, e.Bounds.Width - 2, e.Bounds.Height - 2));

@@ -25,7 +25,8 @@ namespace SmartShot.ImageTools
             // The undo margin is arrowWidth or arrowLen, both derived from the line width the last
             // time the arrow was drawn.
             AppendUndoInfo(box, Settings.PreferencesSet.Instance.LineWidth + arrowWidth > arrowLen ? arrowWidth : arrowLen);
-            Decorate(box, Graphics.FromImage(box.Image));
+            using (var g = Graphics.FromImage(box.Image))
+                Decorate(box, g);
             ToolX = -1;
             ToolY = -1;
             ToolWidth = 0;
@@ -57,7 +58,8 @@ namespace SmartShot.ImageTools
             // The shaft stops one pixel inside the head so its square end does not stick out of
             // the point.
             g.DrawLine(pen, -arrowLen + 1, 0, -diag, 0);
-            g.FillPolygon(new SolidBrush(pen.Color),new[] {new Point(0, 0), new Point(-arrowLen, arrowWidth), new Point(-arrowLen, -arrowWidth)});
+            using (var head = new SolidBrush(pen.Color))
+                g.FillPolygon(head,new[] {new Point(0, 0), new Point(-arrowLen, arrowWidth), new Point(-arrowLen, -arrowWidth)});
             g.Restore(state);
         }
 

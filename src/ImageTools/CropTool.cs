@@ -20,7 +20,8 @@ namespace SmartShot.ImageTools
         public override void Decorate(EditablePictureBox box, Graphics g)
         {
             if (ToolX < 0 && ToolY < 0) return;
-            g.DrawRectangle(new Pen(Color.Black) { DashStyle = DashStyle.Dash }, GetToolRectangle());
+            using (var pen = new Pen(Color.Black) { DashStyle = DashStyle.Dash })
+                g.DrawRectangle(pen, GetToolRectangle());
             PassDrawToExtensions(g);
         }
 

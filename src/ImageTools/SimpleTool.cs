@@ -23,7 +23,9 @@ namespace SmartShot.ImageTools
         public override void Decorate(EditablePictureBox box, Graphics g)
         {
             if (ToolX < 0 && ToolY < 0) return;
-            draw(g, StandardPen, StandardBrush, this);
+            using (var pen = StandardPen)
+            using (var brush = StandardBrush)
+                draw(g, pen, brush, this);
         }
 
         public override void OnMouseUp(EditablePictureBox sender, MouseEventArgs e)
@@ -37,7 +39,8 @@ namespace SmartShot.ImageTools
         public override void Apply(EditablePictureBox box)
         {
             AppendUndoInfo(box, PreferencesSet.Instance.LineWidth);
-            Decorate(box, Graphics.FromImage(box.Image));
+            using (var g = Graphics.FromImage(box.Image))
+                Decorate(box, g);
             ToolX = -1;
             ToolY = -1;
             ToolWidth = 0;

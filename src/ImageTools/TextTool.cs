@@ -70,14 +70,16 @@ namespace SmartShot.ImageTools
 
         public override void Apply(EditablePictureBox box)
         {
-            var g = Graphics.FromImage(box.Image);
-            var textRect = GetTextRectangle(g);
+            using (var g = Graphics.FromImage(box.Image))
+            {
+                var textRect = GetTextRectangle(g);
 
-            // The undo snapshot is taken before drawing, so undo restores the area under the text
-            // box.
-            AppendUndoInfo(box, PreferencesSet.Instance.LineWidth, textRect);
+                // The undo snapshot is taken before drawing, so undo restores the area under the
+                // text box.
+                AppendUndoInfo(box, PreferencesSet.Instance.LineWidth, textRect);
 
-            DrawText(g);
+                DrawText(g);
+            }
             // Clearing the text and setting the anchor to -1 returns the tool to its idle state,
             // which Decorate checks.
             text.Remove(0, text.Length);
@@ -91,9 +93,12 @@ namespace SmartShot.ImageTools
         {
             var textRect = GetTextRectangle(g);
 
-            g.FillRectangle(StandardBrush, textRect);
-            g.DrawRectangle(StandardPen, textRect);
-            g.DrawString(text.ToString(), PreferencesSet.Instance.TextFont, new SolidBrush(PreferencesSet.Instance.TextColor), ToolX, ToolY);
+            using (var brush = StandardBrush)
+                g.FillRectangle(brush, textRect);
+            using (var pen = StandardPen)
+                g.DrawRectangle(pen, textRect);
+            using (var textBrush = new SolidBrush(PreferencesSet.Instance.TextColor))
+                g.DrawString(text.ToString(), PreferencesSet.Instance.TextFont, textBrush, ToolX, ToolY);
         }
 
         /// <summary>

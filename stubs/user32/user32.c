@@ -5,6 +5,7 @@
  * working on the X display named by DISPLAY.
  */
 #include <X11/Xlib.h>
+#include <X11/Xatom.h>
 #include <X11/keysym.h>
 #include <pthread.h>
 #include <stdint.h>
@@ -28,6 +29,7 @@ typedef struct {
 #define MOD_WIN 8
 #define MONITORINFOF_PRIMARY 1
 #define SW_SHOWNORMAL 1
+#define SW_SHOWMAXIMIZED 3
 
 typedef struct Hotkey {
     Window hwnd;
@@ -230,11 +232,33 @@ BOOL GetMonitorInfo(void *monitor, MONITORINFO *info)
     return 1;
 }
 
+/* A window is maximized when its _NET_WM_STATE, set by the window manager, holds both
+ * _NET_WM_STATE_MAXIMIZED_VERT and _NET_WM_STATE_MAXIMIZED_HORZ. */
+static int is_maximized(Display *d, Window hwnd)
+{
+    Atom vert = XInternAtom(d, "_NET_WM_STATE_MAXIMIZED_VERT", False);
+    Atom horz = XInternAtom(d, "_NET_WM_STATE_MAXIMIZED_HORZ", False);
+    Atom type;
+    int format, found = 0;
+    unsigned long count = 0, after;
+    unsigned char *data = NULL;
+    trap_errors();
+    XGetWindowProperty(d, hwnd, XInternAtom(d, "_NET_WM_STATE", False), 0, 64, False, XA_ATOM,
+        &type, &format, &count, &after, &data);
+    untrap_errors();
+    for (unsigned long i = 0; data && i < count; i++)
+        found |= ((Atom *)data)[i] == vert ? 1 : ((Atom *)data)[i] == horz ? 2 : 0;
+    if (data)
+        XFree(data);
+    return found == 3;
+}
+
 BOOL GetWindowPlacement(Window hwnd, WINDOWPLACEMENT *placement)
 {
     POINT unset = { -1, -1 };
+    Display *d = get_display();
     placement->flags = 0;
-    placement->showCmd = SW_SHOWNORMAL;
+    placement->showCmd = d && hwnd != None && is_maximized(d, hwnd) ? SW_SHOWMAXIMIZED : SW_SHOWNORMAL;
     placement->ptMinPosition = unset;
     placement->ptMaxPosition = unset;
     return GetWindowRect(hwnd, &placement->rcNormalPosition);

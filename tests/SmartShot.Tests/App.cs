@@ -136,6 +136,18 @@ namespace SmartShot.Tests
             XCloseDisplay(display);
         }
 
+        /// <summary>
+        /// Marks a window maximized in its _NET_WM_STATE, as a window manager would.
+        /// </summary>
+        public static void Maximize(IntPtr window)
+        {
+            var display = XOpenDisplay(IntPtr.Zero);
+            var state = new[] { XInternAtom(display, "_NET_WM_STATE_MAXIMIZED_VERT", false), XInternAtom(display, "_NET_WM_STATE_MAXIMIZED_HORZ", false) };
+            // 4 is XA_ATOM; 0 is PropModeReplace.
+            XChangeProperty(display, window, XInternAtom(display, "_NET_WM_STATE", false), (IntPtr)4, 32, 0, state, state.Length);
+            XCloseDisplay(display);
+        }
+
         public void Dispose()
         {
             Form.Close();
@@ -173,5 +185,11 @@ namespace SmartShot.Tests
 
         [DllImport("libX11.so.6")]
         private static extern int XCloseDisplay(IntPtr display);
+
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+
+        [DllImport("libX11.so.6")]
+        private static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type, int format, int mode, IntPtr[] data, int count);
     }
 }

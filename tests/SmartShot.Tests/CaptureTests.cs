@@ -39,6 +39,13 @@ namespace SmartShot.Tests
                 Assert.Equal(window.Size, app.Box.Image.Size);
                 Assert.Empty(app.Messages.FindAll(m => m.StartsWith("Could not")));
 
+                // A maximized window is taken by its monitor's work area, the whole screen here.
+                app.Form.Hide();
+                App.Maximize(window.Handle);
+                App.Focus(window.Handle);
+                Assert.True(app.Press("ctrl+Print"));
+                Assert.Equal(Screen.PrimaryScreen.Bounds.Size, app.Box.Image.Size);
+
                 app.Form.Hide();
                 App.Focus((IntPtr)1);
                 Assert.True(app.Press("ctrl+Print"));

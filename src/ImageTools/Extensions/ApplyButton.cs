@@ -59,9 +59,12 @@ namespace SmartShot.ImageTools.Extensions
         {
             int margin = 3;
             Rectangle ok = GetButtonOkRectangle();
-            g.FillRectangle(new SolidBrush(fill), ok);
-            g.DrawRectangle(new Pen(border), ok);
-            g.DrawString("OK", new Font(FontFamily.GenericSansSerif, 7), Brushes.Black, ok.X + margin, ok.Y + margin);
+            using (var brush = new SolidBrush(fill))
+                g.FillRectangle(brush, ok);
+            using (var pen = new Pen(border))
+                g.DrawRectangle(pen, ok);
+            using (var font = new Font(FontFamily.GenericSansSerif, 7))
+                g.DrawString("OK", font, Brushes.Black, ok.X + margin, ok.Y + margin);
         }
 
         private Rectangle GetButtonOkRectangle()
