@@ -7,6 +7,7 @@
 #include <X11/Xlib.h>
 #include <X11/Xatom.h>
 #include <X11/keysym.h>
+#include <poll.h>
 #include <pthread.h>
 #include <stdint.h>
 #include <stdlib.h>
@@ -39,12 +40,15 @@ typedef struct Hotkey {
     struct Hotkey *next;
 } Hotkey;
 
-/* A connection of our own: the hotkey thread blocks on it without touching Mono's. */
+/* A connection of our own, apart from Mono's. The hotkey thread and the program's calls take
+ * turns on it under lock, which also guards the hotkey list: Xlib fails with an IO error when
+ * one thread waits in XNextEvent while another waits for a reply on the same connection. */
 static Display *display;
 static Hotkey *hotkeys;
-static pthread_mutex_t hotkeys_lock = PTHREAD_MUTEX_INITIALIZER;
+static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static pthread_t listener;
 static int listening;
+static volatile int stopping;
 static int trapped_error;
 static XErrorHandler previous_handler;
 
@@ -81,18 +85,25 @@ static int untrap_errors(void)
 }
 
 /* Turns each press of a registered key into WM_HOTKEY, posted the way Mono's own
- * PostMessage does: a _SWF_PostMessageAtom ClientMessage to the window. */
+ * PostMessage does: a _SWF_PostMessageAtom ClientMessage to the window. It waits for input
+ * outside the lock, at most 20 ms, as a reply read by another call may have queued the events. */
 static void *listen_for_hotkeys(void *unused)
 {
-    Atom post_message = XInternAtom(display, "_SWF_PostMessageAtom", False);
+    struct pollfd input = { ConnectionNumber(display), POLLIN, 0 };
     XEvent event;
     (void)unused;
-    for (;;) {
+    pthread_mutex_lock(&lock);
+    Atom post_message = XInternAtom(display, "_SWF_PostMessageAtom", False);
+    while (!stopping) {
+        pthread_mutex_unlock(&lock);
+        poll(&input, 1, 20);
+        pthread_mutex_lock(&lock);
+        if (!XPending(display))
+            continue;
         XNextEvent(display, &event);
         if (event.type != KeyPress)
             continue;
         unsigned int state = event.xkey.state & (ShiftMask | ControlMask | Mod1Mask | Mod4Mask);
-        pthread_mutex_lock(&hotkeys_lock);
         for (Hotkey *h = hotkeys; h; h = h->next) {
             if (h->keycode != event.xkey.keycode || h->mask != state)
                 continue;
@@ -108,9 +119,17 @@ static void *listen_for_hotkeys(void *unused)
             XSendEvent(display, h->hwnd, False, NoEventMask, &message);
             XFlush(display);
         }
-        pthread_mutex_unlock(&hotkeys_lock);
     }
+    pthread_mutex_unlock(&lock);
     return NULL;
+}
+
+/* The hotkey thread runs this library's code, so it ends before the library is unloaded. */
+__attribute__((destructor)) static void stop_listening(void)
+{
+    stopping = 1;
+    if (listening)
+        pthread_join(listener, NULL);
 }
 
 static KeySym keysym_of(unsigned int vk)
@@ -127,17 +146,19 @@ BOOL RegisterHotKey(Window hwnd, int id, unsigned int modifiers, unsigned int vk
     KeySym sym = keysym_of(vk);
     if (!d || sym == NoSymbol)
         return 0;
+    pthread_mutex_lock(&lock);
     KeyCode keycode = XKeysymToKeycode(d, sym);
+    pthread_mutex_unlock(&lock);
     unsigned int mask = (modifiers & MOD_ALT ? Mod1Mask : 0) | (modifiers & MOD_CONTROL ? ControlMask : 0)
         | (modifiers & MOD_SHIFT ? ShiftMask : 0) | (modifiers & MOD_WIN ? Mod4Mask : 0);
     if (!keycode)
         return 0;
 
-    pthread_mutex_lock(&hotkeys_lock);
+    pthread_mutex_lock(&lock);
     /* As on Windows, a combination already registered cannot be registered again. */
     for (Hotkey *h = hotkeys; h; h = h->next) {
         if (h->keycode == keycode && h->mask == mask) {
-            pthread_mutex_unlock(&hotkeys_lock);
+            pthread_mutex_unlock(&lock);
             return 0;
         }
     }
@@ -157,14 +178,14 @@ BOOL RegisterHotKey(Window hwnd, int id, unsigned int modifiers, unsigned int vk
         if (!listening)
             listening = pthread_create(&listener, NULL, listen_for_hotkeys, NULL) == 0;
     }
-    pthread_mutex_unlock(&hotkeys_lock);
+    pthread_mutex_unlock(&lock);
     return grabbed;
 }
 
 BOOL UnregisterHotKey(Window hwnd, int id)
 {
     BOOL found = 0;
-    pthread_mutex_lock(&hotkeys_lock);
+    pthread_mutex_lock(&lock);
     for (Hotkey **link = &hotkeys; *link; link = &(*link)->next) {
         Hotkey *h = *link;
         if (h->hwnd == hwnd && h->id == id) {
@@ -176,7 +197,7 @@ BOOL UnregisterHotKey(Window hwnd, int id)
             break;
         }
     }
-    pthread_mutex_unlock(&hotkeys_lock);
+    pthread_mutex_unlock(&lock);
     return found;
 }
 
@@ -185,8 +206,11 @@ Window GetForegroundWindow(void)
     Display *d = get_display();
     Window focus = None;
     int revert_to;
-    if (d)
-        XGetInputFocus(d, &focus, &revert_to);
+    if (!d)
+        return None;
+    pthread_mutex_lock(&lock);
+    XGetInputFocus(d, &focus, &revert_to);
+    pthread_mutex_unlock(&lock);
     return focus;
 }
 
@@ -198,10 +222,13 @@ BOOL GetWindowRect(Window hwnd, RECT *rect)
     int x = 0, y = 0;
     if (!d || hwnd == None)
         return 0;
+    pthread_mutex_lock(&lock);
     trap_errors();
     BOOL described = XGetWindowAttributes(d, hwnd, &attributes)
         && XTranslateCoordinates(d, hwnd, attributes.root, 0, 0, &x, &y, &child);
-    if (!untrap_errors() || !described)
+    described = untrap_errors() && described;
+    pthread_mutex_unlock(&lock);
+    if (!described)
         return 0;
     rect->left = x;
     rect->top = y;
@@ -236,6 +263,7 @@ BOOL GetMonitorInfo(void *monitor, MONITORINFO *info)
  * _NET_WM_STATE_MAXIMIZED_VERT and _NET_WM_STATE_MAXIMIZED_HORZ. */
 static int is_maximized(Display *d, Window hwnd)
 {
+    pthread_mutex_lock(&lock);
     Atom vert = XInternAtom(d, "_NET_WM_STATE_MAXIMIZED_VERT", False);
     Atom horz = XInternAtom(d, "_NET_WM_STATE_MAXIMIZED_HORZ", False);
     Atom type;
@@ -246,6 +274,7 @@ static int is_maximized(Display *d, Window hwnd)
     XGetWindowProperty(d, hwnd, XInternAtom(d, "_NET_WM_STATE", False), 0, 64, False, XA_ATOM,
         &type, &format, &count, &after, &data);
     untrap_errors();
+    pthread_mutex_unlock(&lock);
     for (unsigned long i = 0; data && i < count; i++)
         found |= ((Atom *)data)[i] == vert ? 1 : ((Atom *)data)[i] == horz ? 2 : 0;
     if (data)
