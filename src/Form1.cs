@@ -111,8 +111,8 @@ namespace SmartShot
 		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			//Unregister hotkeys
-			hotKeySingleWindow.Unregiser();
-			hotKeyWholeScreen.Unregiser();
+			hotKeySingleWindow.Unregister();
+			hotKeyWholeScreen.Unregister();
 		}
 
 		private void Form1_Load(object sender, EventArgs e)

@@ -38,7 +38,7 @@ namespace SmartShot.WinAPI
             return WindowsAPI.RegisterHotKey(form.Handle, id, modifier, key);
         }
 
-        public bool Unregiser()
+        public bool Unregister()
         {
             return WindowsAPI.UnregisterHotKey(form.Handle, id);
         }
