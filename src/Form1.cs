@@ -147,7 +147,7 @@ namespace SmartShot
 		{
 			SetCurrentTool(new SimpleTool(pictureBoxMain, delegate(Graphics g, Pen pen, Brush brush, ImageTool tool)
 			{ 
-				g.DrawLine(pen, tool.ToolX, tool.ToolY, tool.ToolX + tool.ToolWidth, tool.ToolY + tool.ToolsHeight); 
+				g.DrawLine(pen, tool.ToolX, tool.ToolY, tool.ToolX + tool.ToolWidth, tool.ToolY + tool.ToolHeight); 
 			}));
 		}
 

@@ -30,7 +30,7 @@ namespace SmartShot.ImageTools
             ToolX = -1;
             ToolY = -1;
             ToolWidth = 0;
-            ToolsHeight = 0;
+            ToolHeight = 0;
             editingStarted = false;
         }
 
@@ -53,7 +53,7 @@ namespace SmartShot.ImageTools
             // moving the origin to the tip and rotating.
             var diag = (int)Math.Sqrt(rect.Width * rect.Width + rect.Height * rect.Height);
 
-            g.TranslateTransform(ToolX + ToolWidth, ToolY + ToolsHeight);
+            g.TranslateTransform(ToolX + ToolWidth, ToolY + ToolHeight);
             g.RotateTransform((float)GetToolAngle());
             // The shaft stops one pixel inside the head so its square end does not stick out of
             // the point.
@@ -70,10 +70,10 @@ namespace SmartShot.ImageTools
             // A vertical drag would divide by zero, so the angle is set to plus or minus 90
             // directly.
             if (ToolWidth == 0)
-                angle = ToolsHeight > 0 ? 90 : -90;
+                angle = ToolHeight > 0 ? 90 : -90;
             else
             {
-                var ratio = (double)ToolsHeight / ToolWidth;
+                var ratio = (double)ToolHeight / ToolWidth;
                 angle = Math.Atan(ratio) * 180 / Math.PI;
             }
 

@@ -61,7 +61,7 @@ namespace SmartShot.ImageTools
             ToolX = -1;
             ToolY = -1;
             ToolWidth = 0;
-            ToolsHeight = 0;
+            ToolHeight = 0;
         }
     }
 }

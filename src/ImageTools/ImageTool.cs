@@ -11,7 +11,7 @@ namespace SmartShot.ImageTools
 {
     /// <summary>
     /// Base of the drawing tools. A left-button drag sets the tool's start point (ToolX, ToolY) and
-    /// its signed extent (ToolWidth, ToolsHeight); an idle tool has ToolX = ToolY = -1.
+    /// its signed extent (ToolWidth, ToolHeight); an idle tool has ToolX = ToolY = -1.
     /// </summary>
     internal abstract class ImageTool
     {
@@ -25,7 +25,7 @@ namespace SmartShot.ImageTools
         public int ToolX { get; protected set; }
         public int ToolY { get; protected set; }
         public int ToolWidth { get; protected set; }
-        public int ToolsHeight { get; protected set; }
+        public int ToolHeight { get; protected set; }
 
         /// <summary>
         /// True from a left-button press that reached the tool until its release.
@@ -49,7 +49,7 @@ namespace SmartShot.ImageTools
         /// </summary>
         public Rectangle GetToolRectangle()
         {
-            return new Rectangle(Math.Min(ToolX, ToolX + ToolWidth), Math.Min(ToolY, ToolY + ToolsHeight), Math.Abs(ToolWidth), Math.Abs(ToolsHeight));
+            return new Rectangle(Math.Min(ToolX, ToolX + ToolWidth), Math.Min(ToolY, ToolY + ToolHeight), Math.Abs(ToolWidth), Math.Abs(ToolHeight));
         }
 
         public virtual void OnMouseDown(EditablePictureBox sender, MouseEventArgs e)
@@ -61,7 +61,7 @@ namespace SmartShot.ImageTools
             ToolX = e.X;
             ToolY = e.Y;
             ToolWidth = 0;
-            ToolsHeight = 0;
+            ToolHeight = 0;
         }
 
         public virtual void OnMouseMove(EditablePictureBox sender, MouseEventArgs e)
@@ -70,7 +70,7 @@ namespace SmartShot.ImageTools
                 return;
 
             ToolWidth = e.X - ToolX;
-            ToolsHeight = e.Y - ToolY;
+            ToolHeight = e.Y - ToolY;
         }
 
         public virtual void OnMouseUp(EditablePictureBox sender, MouseEventArgs e)

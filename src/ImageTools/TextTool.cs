@@ -86,7 +86,7 @@ namespace SmartShot.ImageTools
             ToolX = -1;
             ToolY = -1;
             ToolWidth = 0;
-            ToolsHeight = 0;
+            ToolHeight = 0;
         }
 
         private void DrawText(Graphics g)
@@ -115,9 +115,9 @@ namespace SmartShot.ImageTools
             textRect.Width += marginSize * 2;
             textRect.Height += marginSize * 2;
 
-            // Also stores the unpadded text size in ToolWidth and ToolsHeight as a side effect.
+            // Also stores the unpadded text size in ToolWidth and ToolHeight as a side effect.
             ToolWidth = textRect.Width - 2*marginSize;
-            ToolsHeight = textRect.Height - 2*marginSize;
+            ToolHeight = textRect.Height - 2*marginSize;
 
             return textRect;
         }
