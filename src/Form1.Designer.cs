@@ -78,7 +78,7 @@ namespace SmartShot
 			this.buttonHide.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 			this.toolTip.SetToolTip(this.buttonHide, "Hide window (grab a new screenshot)");
 			this.buttonHide.UseVisualStyleBackColor = true;
-			this.buttonHide.Click += new System.EventHandler(this.Button1_Click);
+			this.buttonHide.Click += new System.EventHandler(this.ButtonHide_Click);
 			// 
 			// panelImage
 			// 

@@ -95,7 +95,7 @@ namespace SmartShot
 			base.SetVisibleCore(allowShowCore ? value : false);
 		}
 
-		private void Button1_Click(object sender, EventArgs e)
+		private void ButtonHide_Click(object sender, EventArgs e)
 		{
 			MoveToBackground();
 		}
