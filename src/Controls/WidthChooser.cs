@@ -89,7 +89,7 @@ namespace SmartShot.Controls
             this.MinimumSize = new Size(43, 18);
             this.Name = "WidthChooser";
             this.Size = new Size(43, 18);
-            this.Load += new EventHandler(this.ColorChooser_Load);
+            this.Load += new EventHandler(this.WidthChooser_Load);
             this.ResumeLayout(false);
         }
 
@@ -131,7 +131,7 @@ namespace SmartShot.Controls
             combo.Top = this.PointToScreen(new Point(0, Height)).Y;
         }
 
-        private void ColorChooser_Load(object sender, EventArgs e)
+        private void WidthChooser_Load(object sender, EventArgs e)
         {
             // Keeps an open picker under the control when the form moves.
             this.ParentForm.Move += (o, ex) => 
