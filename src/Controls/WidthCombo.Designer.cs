@@ -8,7 +8,6 @@ namespace SmartShot.Controls
         private int widthChosen = 0;
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.ListView listViewWidths;
-        private EventHandler<WidthEventArgs> _SelectedWidthChanged;
 
         public WidthCombo()
         {
@@ -22,32 +21,7 @@ namespace SmartShot.Controls
             listViewWidths.Items.Add(new ListViewItem("13") {Tag = 13});
         }
 
-        public event EventHandler<WidthEventArgs> SelectedWidthChanged
-        {
-            add
-            {
-                EventHandler<WidthEventArgs> _oldSel;
-                EventHandler<WidthEventArgs> _currentSel = this._SelectedWidthChanged;
-                do
-                {
-                    _oldSel = _currentSel;
-                    EventHandler<WidthEventArgs> _newSel = (EventHandler<WidthEventArgs>) Delegate.Combine(_oldSel, value);
-                    _currentSel = System.Threading.Interlocked.CompareExchange(ref this._SelectedWidthChanged, _newSel, _oldSel);
-                } while(_currentSel != _oldSel);
-            }
-
-            remove
-            {
-                EventHandler<WidthEventArgs> _oldSel;
-                EventHandler<WidthEventArgs> _currentSel = _SelectedWidthChanged;
-                do
-                {
-                    _oldSel = _currentSel;
-                    EventHandler<WidthEventArgs> _newSel = (EventHandler<WidthEventArgs>)Delegate.Remove(_oldSel, value);
-                    _currentSel = System.Threading.Interlocked.CompareExchange(ref this._SelectedWidthChanged, _newSel, _oldSel);
-                } while(_currentSel != _oldSel);
-            }
-        }
+        public event EventHandler<WidthEventArgs> SelectedWidthChanged;
 
         /// <summary>
         /// Gets or sets choosen width
@@ -91,10 +65,10 @@ namespace SmartShot.Controls
 
                 this.WidthChosen = (int)this.listViewWidths.SelectedItems[0].Tag;
 
-                if (_SelectedWidthChanged != null)
+                if (SelectedWidthChanged != null)
                 {
                     WidthEventArgs args = new WidthEventArgs {SelectedWidth = this.WidthChosen};
-                    _SelectedWidthChanged(this, args);
+                    SelectedWidthChanged(this, args);
                 }
 
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
