@@ -28,7 +28,7 @@ namespace SmartShot.Controls
             { 
                 if (!combo.Visible && combo.DialogResult == DialogResult.OK)
                 {
-                    currentWidth = combo.WidthChosen;
+                    currentWidth = combo.ChosenWidth;
                     if (WidthChosen != null)
                     {
                         WidthEventArgs args = new WidthEventArgs();
@@ -118,7 +118,7 @@ namespace SmartShot.Controls
                 // Whatever SelectedWidth the listener leaves in args replaces CurrentWidth.
                 CurrentWidth = args.SelectedWidth;
             }
-            combo.WidthChosen = CurrentWidth;
+            combo.ChosenWidth = CurrentWidth;
             combo.Show();
             // Screen coordinates of the control's bottom-left corner, so the picker opens directly
             // beneath it.

@@ -5,7 +5,7 @@ namespace SmartShot.Controls
 {
     public partial class WidthCombo : Form
     {
-        private int widthChosen = 0;
+        private int chosenWidth = 0;
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.ListView listViewWidths;
 
@@ -24,14 +24,14 @@ namespace SmartShot.Controls
         public event EventHandler<WidthEventArgs> SelectedWidthChanged;
 
         /// <summary>
-        /// Gets or sets choosen width
+        /// Gets or sets chosen width
         /// </summary>
-        public int WidthChosen
+        public int ChosenWidth
         {
-            get { return this.widthChosen; }
+            get { return this.chosenWidth; }
             set 
             {
-                this.widthChosen = value;
+                this.chosenWidth = value;
 
                 foreach (ListViewItem item in listViewWidths.Items)
                 {
@@ -63,11 +63,11 @@ namespace SmartShot.Controls
                 if (this.listViewWidths.SelectedItems.Count == 0)
                     return;
 
-                this.WidthChosen = (int)this.listViewWidths.SelectedItems[0].Tag;
+                this.ChosenWidth = (int)this.listViewWidths.SelectedItems[0].Tag;
 
                 if (SelectedWidthChanged != null)
                 {
-                    WidthEventArgs args = new WidthEventArgs {SelectedWidth = this.WidthChosen};
+                    WidthEventArgs args = new WidthEventArgs {SelectedWidth = this.ChosenWidth};
                     SelectedWidthChanged(this, args);
                 }
 
