@@ -76,12 +76,12 @@ namespace SmartShot
 				// The low word of LParam holds the modifier flags of the pressed hotkey. For Ctrl
 				// + Print Screen, 0x2C0002 & 0xffff gives 2. The key itself is not checked, so
 				// both hotkeys are told apart only by their modifier.
-				int id = m.LParam.ToInt32() & 0xffff;
-				/* id = The modifier of the hotkey that has been pressed. 0x0001 = ALT, 0x0002 = CTRL,
+				int modifier = m.LParam.ToInt32() & 0xffff;
+				/* modifier = The modifier of the hotkey that has been pressed. 0x0001 = ALT, 0x0002 = CTRL,
 				 * 0x0004 = SHIFT, 0x0008 = WINDOWS.
 				 */
 
-				HandleHotkey(id);
+				HandleHotkey(modifier);
 			}
 			//And finaly, call the parent class' m WProc so everything will keep working nicely
 			base.WndProc(ref m);
@@ -256,16 +256,16 @@ namespace SmartShot
 		/// <summary>
 		/// Used to do stuff when the user presses the hotkeys.
 		/// </summary>
-		/// <param name="param">Should get either 2 (Ctrl, active window) or 4 (Shift, whole screen)</param>
-		private void HandleHotkey(int param)
+		/// <param name="modifier">Should get either 2 (Ctrl, active window) or 4 (Shift, whole screen)</param>
+		private void HandleHotkey(int modifier)
 		{
 			var previousImage = pictureBoxMain.Image;
-			switch (param)
+			switch (modifier)
 			{
-				case 2:
+				case (int)GlobalHotkey.KeyModifier.Control:
 					pictureBoxMain.Image = ScreenShooter.GetActiveWindow();
 					break;
-				case 4:
+				case (int)GlobalHotkey.KeyModifier.Shift:
 					pictureBoxMain.Image = ScreenShooter.GetWholeScreen();
 					break;
 				// Any other modifier value leaves the image, the layout and the hidden state
