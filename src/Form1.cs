@@ -36,7 +36,7 @@ namespace SmartShot
 			pictureBoxMain.SizeMode = PictureBoxSizeMode.AutoSize;
 			panelImage.Controls.Add(pictureBoxMain);
 
-			saveFileDialog.InitialDirectory = @Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
+			saveFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
 
 			//Register hotkeys
 			hotKeySingleWindow = new GlobalHotkey((int)GlobalHotkey.KeyModifier.Control, Keys.Snapshot, this);
