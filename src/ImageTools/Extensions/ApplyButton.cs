@@ -72,7 +72,6 @@ namespace SmartShot.ImageTools.Extensions
             // Recomputed on every call so the button follows the tool rectangle as it moves or
             // resizes.
             Rectangle tr  = Tool.GetToolRectangle();
-            buttonWidth = 22; buttonHeight = 16;
             // Example: a tool rectangle at (100, 50) sized 200x80 gives a button at (278, 130),
             // 22x16.
             Rectangle ok = new Rectangle(tr.X + tr.Width - buttonWidth, tr.Y + tr.Height, buttonWidth, buttonHeight);
